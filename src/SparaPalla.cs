@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+#if UNITY_EDITOR
+using UnityEditor;
+
+#endif
+
+[Serializable]
+public class SparaPalla : MonoBehaviour
+{
+    public Rigidbody palla;
+
+    public Transform riferimento;
+
+    public Transform parente;
+
+    public GameObject pulsante;
+
+    public int forza;
+
+    private Rigidbody pallainscena;
+
+    private Transform posizione;
+
+    public virtual void Update()
+    {
+        if (Variabili.Stato == 21)
+        {
+            if (Input.GetMouseButtonDown(0))
+            {
+                RaycastHit j = default(RaycastHit);
+                var k = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(k, out j, 100f) && j.collider.name == pulsante.name)
+                {
+                    pallainscena = (Rigidbody) Instantiate(palla, riferimento.localPosition, riferimento.localRotation);
+                    pallainscena.transform.Translate((float) 0, -0.21f, 0.37f);
+                    pallainscena.transform.parent = parente;
+                    pallainscena.AddRelativeForce((float) 0, forza / 1.6f, (float) forza);
+                }
+            }
+        }
+
+        if (Variabili.Stato == 11)
+        {
+            foreach (Transform l in this.transform)
+            {
+                Destroy(l.gameObject);
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+#if UNITY_EDITOR
+using UnityEditor;
+
+#endif
+
+[Serializable]
+public class Splash : MonoBehaviour
+{
+    public virtual IEnumerator Start()
+    {
+        AsyncOperation mform = Application.LoadLevelAsync(1);
+        yield return mform;
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}
