@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: the player's frame loop, time, input, GUI and levels, run by the host.
+// A plain stand-in for the Unity engine: the player's frame loop, time, input, GUI and levels.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,10 +8,10 @@ namespace UnityEngine
 {
     public static class Application
     {
-        // Registered by the host: each builds its level's scene.
+        // Set by the host: each builds a level's scene.
         public static Action[] levels;
 
-        // The browser is not rebuilt: prints what would open.
+        // Prints what the browser would open.
         public static void OpenURL(string url)
         {
             Console.WriteLine("Opens " + url);
@@ -27,7 +27,7 @@ namespace UnityEngine
             return new AsyncOperation();
         }
 
-        // Runs one frame: Start, Update, coroutines, OnGUI, then the objects destroyed in it leave the scene.
+        // Runs one frame, called by the host.
         public static void Frame()
         {
             Time.time += Time.deltaTime;
@@ -71,7 +71,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        // Game time, never the wall clock; the host sets it to 0 when it starts.
+        // Game time, never the wall clock.
         public static float time;
 
         public const float deltaTime = 1f / 64;
@@ -79,7 +79,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        // Set by the host: whether the screen is touched, and where, in pixels from the bottom left.
+        // Set by the host: whether and where (pixels from the bottom left) the screen is touched.
         public static bool pressed;
 
         public static Vector3 mousePosition;
@@ -111,10 +111,10 @@ namespace UnityEngine
 
     public static class GUI
     {
-        // The labels of the buttons drawn this frame, for the host to show.
+        // The labels of the buttons drawn this frame.
         public static List<string> labels = new List<string>();
 
-        // True in the frame the touch is released inside the rect; GUI rects count y from the top.
+        // GUI rects count y from the top.
         public static bool Button(Rect position, string text)
         {
             labels.Add(text);

@@ -23,6 +23,11 @@ namespace UnityEngine
         {
             return new Vector3(v.X, v.Y, v.Z);
         }
+
+        public override string ToString()
+        {
+            return $"({x:0.00}, {y:0.00}, {z:0.00})";
+        }
     }
 
     public record struct Quaternion(float x, float y, float z, float w)
@@ -42,6 +47,11 @@ namespace UnityEngine
         public static implicit operator Quaternion(System.Numerics.Quaternion q)
         {
             return new Quaternion(q.X, q.Y, q.Z, q.W);
+        }
+
+        public override string ToString()
+        {
+            return $"({x:0.00}, {y:0.00}, {z:0.00}, {w:0.00})";
         }
     }
 

@@ -15,7 +15,6 @@ namespace UnityEngine
         {
             var from = ((Component) original).gameObject;
             var copy = new GameObject(from.name + "(Clone)");
-            copy.tag = from.tag;
             foreach (var c in from.components.Where(c => !(c is Transform)))
             {
                 var k = (Component) c.MemberwiseClone();
@@ -146,7 +145,6 @@ namespace UnityEngine
             position = (System.Numerics.Vector3) position + TransformDirection(x, y, z);
         }
 
-        // (x, y, z) in the object's own space, turned into world space.
         internal System.Numerics.Vector3 TransformDirection(float x, float y, float z)
         {
             return System.Numerics.Vector3.Transform(new System.Numerics.Vector3(x, y, z), rotation);

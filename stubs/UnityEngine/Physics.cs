@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: a plain camera, box colliders for raycasts, and no physics simulation.
+// A plain stand-in for the Unity engine: a camera, box colliders for raycasts, no physics simulation.
 using System;
 using System.Linq;
 
@@ -24,7 +24,7 @@ namespace UnityEngine
 
     public static class Physics
     {
-        // Each Collider is the box position ± localScale / 2; the nearest box the ray crosses within maxDistance is hit.
+        // Each Collider is the box position ± localScale / 2.
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default(RaycastHit);
