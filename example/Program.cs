@@ -165,8 +165,12 @@ public static class Program
         else
         {
             if (verb == "hit") ball.gameObject.SendMessage("OnCollisionEnter", new Collision { collider = target.GetComponent<Collider>(), relativeVelocity = new Vector3(0, 0, float.Parse(words[^1])) });
-            if (verb == "enter") ball.gameObject.SendMessage("OnTriggerEnter", target.GetComponent<Collider>());
-            if (verb == "enter") target.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
+            if (verb == "enter")
+            {
+                ball.gameObject.SendMessage("OnTriggerEnter", target.GetComponent<Collider>());
+                target.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
+            }
+
             if (verb == "track" || verb == "lose") target.GetComponent<Renderer>().enabled = verb == "track";
             Application.Frame();
         }
