@@ -171,7 +171,7 @@ public static class Program
                 target.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
             }
 
-            if (verb == "track" || verb == "lose") target.GetComponent<Renderer>().enabled = verb == "track";
+            if (verb == "track" || verb == "lose") target.GetComponent<Renderer>()?.enabled = verb == "track";
             Application.Frame();
         }
     }

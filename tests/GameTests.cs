@@ -216,5 +216,6 @@ public class GameTests
         Assert.Contains("Unknown command: jump", Run("jump"));
         Assert.Contains("No object named Nothing", Run("tap Nothing"));
         Assert.Contains("No ball in play", Run("hit Pavimento 1"));
+        Assert.Equal("", Run("track Camera"));
     }
 }
