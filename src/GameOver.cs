@@ -12,6 +12,8 @@ public class GameOver : MonoBehaviour
 {
     private GameObject riferimento;
 
+    private bool inattesa;
+
     public virtual void Start()
     {
         this.GetComponent<Renderer>().enabled = false;
@@ -23,7 +25,7 @@ public class GameOver : MonoBehaviour
         if (Variabili.Stato == 3 && riferimento.GetComponent<Renderer>().enabled)
         {
             this.GetComponent<Renderer>().enabled = true;
-            StartCoroutine(attendi());
+            if (!inattesa) StartCoroutine(attendi());
         }
         else
         {
@@ -33,8 +35,10 @@ public class GameOver : MonoBehaviour
 
     public virtual IEnumerator attendi()
     {
+        inattesa = true;
         yield return new WaitForSeconds((float) 3);
         Variabili.Stato = 0;
+        inattesa = false;
     }
 
     public virtual void Main()

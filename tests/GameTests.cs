@@ -153,6 +153,8 @@ public class GameTests
         Run("wait 3");
         Assert.Equal(0, Variabili.Stato);
         Assert.False(Shown("GameOver").enabled);
+        Run("tap Play", "wait 1");
+        Assert.Equal(11, Variabili.Stato);
     }
 
     [Fact]
