@@ -36,7 +36,7 @@ public class GameOver : MonoBehaviour
     public virtual IEnumerator attendi()
     {
         inattesa = true;
-        yield return new WaitForSeconds((float) 3);
+        yield return new WaitForSeconds(3);
         Variabili.Stato = 0;
         inattesa = false;
     }

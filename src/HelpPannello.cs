@@ -17,7 +17,7 @@ public class HelpPannello : MonoBehaviour
         {
             var j = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit k = default(RaycastHit);
-            if (Physics.Raycast(j, out k, (float) 500) && k.collider.name == this.gameObject.name)
+            if (Physics.Raycast(j, out k, 500) && k.collider.name == this.gameObject.name)
             {
                 colpito = true;
             }

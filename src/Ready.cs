@@ -37,13 +37,13 @@ public class Ready : MonoBehaviour
     public virtual IEnumerator attendi()
     {
         this.GetComponent<Renderer>().enabled = true;
-        yield return new WaitForSeconds((float) 1);
+        yield return new WaitForSeconds(1);
         n = 2;
-        yield return new WaitForSeconds((float) 1);
+        yield return new WaitForSeconds(1);
         n = 1;
-        yield return new WaitForSeconds((float) 1);
+        yield return new WaitForSeconds(1);
         n = 0;
-        yield return new WaitForSeconds((float) 1);
+        yield return new WaitForSeconds(1);
         Variabili.Stato = 2;
         this.GetComponent<Renderer>().enabled = false;
         n = 3;

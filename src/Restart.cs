@@ -18,8 +18,7 @@ public class Restart : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        if (GUI.Button(new Rect((float) (Screen.width / 2 - 50), (float) (Screen.height / 2), (float) 100, (float) 20),
-                testo))
+        if (GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height / 2, 100, 20), testo))
         {
             if (Variabili.Stato == 0)
             {

@@ -34,9 +34,9 @@ public class SparaPalla : MonoBehaviour
                 if (Physics.Raycast(k, out j, 100f) && j.collider.name == pulsante.name)
                 {
                     pallainscena = (Rigidbody) Instantiate(palla, riferimento.localPosition, riferimento.localRotation);
-                    pallainscena.transform.Translate((float) 0, -0.21f, 0.37f);
+                    pallainscena.transform.Translate(0, -0.21f, 0.37f);
                     pallainscena.transform.parent = parente;
-                    pallainscena.AddRelativeForce((float) 0, forza / 1.6f, (float) forza);
+                    pallainscena.AddRelativeForce(0, forza / 1.6f, forza);
                 }
             }
         }
