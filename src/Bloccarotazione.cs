@@ -15,8 +15,7 @@ public class Bloccarotazione : MonoBehaviour
 
     public virtual void Update()
     {
-        var j = Quaternion.LookRotation(Vector3.down, Vector3.forward);
-        this.transform.rotation = j;
+        this.transform.rotation = Quaternion.LookRotation(Vector3.down, Vector3.forward);
     }
 
     public virtual void Main()

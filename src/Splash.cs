@@ -12,8 +12,7 @@ public class Splash : MonoBehaviour
 {
     public virtual IEnumerator Start()
     {
-        AsyncOperation mform = Application.LoadLevelAsync(1);
-        yield return mform;
+        yield return Application.LoadLevelAsync(1);
     }
 
     public virtual void Update()

@@ -53,7 +53,7 @@ public class Timer : MonoBehaviour
         if (contatore)
         {
             tempotrascorso = Time.time - starttime;
-            if (!(tempotrascorso <= 1f))
+            if (tempotrascorso > 1f)
             {
                 unita -= 1;
                 starttime = Time.time;
