@@ -22,9 +22,9 @@ public class HelpClose : MonoBehaviour
     {
         if (Input.GetMouseButton(0))
         {
-            var j = Camera.main.ScreenPointToRay(Input.mousePosition);
-            RaycastHit k = default(RaycastHit);
-            if (Physics.Raycast(j, out k, 500) && k.collider.name == this.gameObject.name)
+            var raggio = Camera.main.ScreenPointToRay(Input.mousePosition);
+            RaycastHit colpo;
+            if (Physics.Raycast(raggio, out colpo, 500) && colpo.collider.name == this.gameObject.name)
             {
                 colpito = true;
                 this.transform.localScale = scala * 1.1f;

@@ -15,9 +15,9 @@ public class HelpPannello : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            var j = Camera.main.ScreenPointToRay(Input.mousePosition);
-            RaycastHit k = default(RaycastHit);
-            if (Physics.Raycast(j, out k, 500) && k.collider.name == this.gameObject.name)
+            var raggio = Camera.main.ScreenPointToRay(Input.mousePosition);
+            RaycastHit colpo;
+            if (Physics.Raycast(raggio, out colpo, 500) && colpo.collider.name == this.gameObject.name)
             {
                 colpito = true;
             }

@@ -29,9 +29,9 @@ public class SparaPalla : MonoBehaviour
         {
             if (Input.GetMouseButtonDown(0))
             {
-                RaycastHit j = default(RaycastHit);
-                var k = Camera.main.ScreenPointToRay(Input.mousePosition);
-                if (Physics.Raycast(k, out j, 100f) && j.collider.name == pulsante.name)
+                RaycastHit colpo;
+                var raggio = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(raggio, out colpo, 100f) && colpo.collider.name == pulsante.name)
                 {
                     pallainscena = (Rigidbody) Instantiate(palla, riferimento.localPosition, riferimento.localRotation);
                     pallainscena.transform.Translate(0, -0.21f, 0.37f);
@@ -43,9 +43,9 @@ public class SparaPalla : MonoBehaviour
 
         if (Variabili.Stato == 11)
         {
-            foreach (Transform l in this.transform)
+            foreach (Transform figlio in this.transform)
             {
-                Destroy(l.gameObject);
+                Destroy(figlio.gameObject);
             }
         }
     }
